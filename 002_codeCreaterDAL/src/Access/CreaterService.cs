@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using IcodeCreater;
+using codeCreaterModels;
+
+namespace codeCreaterDAL.Access
+{
+    /// <summary>
+    /// Access数据库的业务层实现方法，暂时未实现
+    /// </summary>
+    public class CreaterService : ICreaterService
+    {
+        /// <summary>
+        /// Every member of this Access implementation throws, so choosing Access fails as soon as
+        /// any of these operations is called.
+        /// </summary>
+        public void AddSql(string sqlName, string sqlUrl)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        /// <summary>
+        /// Throws like the rest of this class. Callers that detach through the interface must
+        /// handle the exception for Access.
+        /// </summary>
+        public void SeverSql(string sqlName)
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+        public List<string> DBNames()
+        {
+            throw new Exception("The method or operation is not implemented.");
+            
+        }
+
+        /// <summary>
+        /// Throws even when a connection string is supplied. No Access database list can be built
+        /// here.
+        /// </summary>
+        public List<string> DBNames(string connString)
+        {
+            throw new Exception("The method or operation is not implemented.");
+
+        }
+
+        public List<string> TableName(string TableName)
+        {
+            throw new Exception("The method or operation is not implemented.");
+            
+        }
+
+        public void AddXML()
+        {
+            throw new Exception("The method or operation is not implemented.");
+        }
+
+
+        /// <summary>
+        /// Throws. Access column mappings loaded from the settings file are never used by this
+        /// class.
+        /// </summary>
+        public List<ColmnsAndNetType> getGetDbTypeByCodeType(string TableName, string DBName)
+        {
+            throw new Exception("The method or operation is not implemented.");
+            
+        }
+    }
+}
