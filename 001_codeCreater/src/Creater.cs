@@ -310,7 +310,7 @@ namespace codeCreater
             dgv.Clear();
             // Resetting the DataSource before rebinding makes the grid rebind even though the list
             // is replaced.
-            dgvFill.DataSource = "";
+            dgvFill.DataSource = null;
             string codeName = _checkList.SelectedItem.ToString();
             dgv = codeCreaterManager.getGetDbTypeByCodeType(codeName, cboDBNames.Text, type);
            
@@ -374,9 +374,9 @@ namespace codeCreater
                 plJava.Enabled = false;
                 // Clearing each DataSource first forces the grids to rebind to the new language's
                 // mappings.
-                dgvSqlServer.DataSource = "";
-                dgvMSAccess.DataSource = "";
-                dgvoracle.DataSource = "";
+                dgvSqlServer.DataSource = null;
+                dgvMSAccess.DataSource = null;
+                dgvoracle.DataSource = null;
                 this.txtImport.Text = "";
                 dgvSqlServer.DataSource = codeCreaterManager.NetSqltype();
                 dgvMSAccess.DataSource = codeCreaterManager.NetMSAccess();
@@ -391,9 +391,9 @@ namespace codeCreater
                 plJava.Enabled = true;
                 plNet.Enabled = false;
 
-                dgvSqlServer.DataSource = "";
-                dgvMSAccess.DataSource = "";
-                dgvoracle.DataSource = "";
+                dgvSqlServer.DataSource = null;
+                dgvMSAccess.DataSource = null;
+                dgvoracle.DataSource = null;
                 this.txtImport.Text = "";
                 dgvSqlServer.DataSource = codeCreaterManager.JavaSqltype();
                 dgvMSAccess.DataSource = codeCreaterManager.JavaMSAccess();
@@ -456,7 +456,7 @@ namespace codeCreater
                 URL = this.txtFillUrl.Text;
             }
             FileStream fileName = new FileStream(URL + "\\" + className + postfix + ".java", FileMode.Create);
-            StreamWriter createFile = new StreamWriter(fileName, Encoding.UTF8);
+            StreamWriter createFile = new StreamWriter(fileName, new UTF8Encoding(false));
             createFile.WriteLine("package " + this.txtUsing.Text + ";");
             createFile.WriteLine("\r\n\r\n" );
             // The import box is written as is, so its contents must already be valid Java import
@@ -541,7 +541,7 @@ namespace codeCreater
 
                 if (className == tableName)
                 {
-                    createFile.WriteLine("\t/// <summary>\r\n\t/// " + ClassNote[tableName] + "\r\n\t/// <summary>");
+                    createFile.WriteLine("\t/// <summary>\r\n\t/// " + ClassNote[tableName] + "\r\n\t/// </summary>");
                 }
             
             }
@@ -561,7 +561,7 @@ namespace codeCreater
             createFile.WriteLine("\t\tpublic " + className + postfix + "("+Paramter+")\r\n\t\t{");
             for (int i = 0; i < ChekcList.Count; i++)
             {
-                createFile.WriteLine("\t\t\tthis." + ChekcList[i].Columns + " = " + ChekcList[i].Columns + ";");
+                createFile.WriteLine("\t\t\tthis._" + ChekcList[i].Columns + " = " + ChekcList[i].Columns + ";");
             }
             createFile.WriteLine("\t\t}");
             //写入该类字段
@@ -579,7 +579,7 @@ namespace codeCreater
                 {
                     if (colName == ChekcList[i].Columns)
                     {
-                        createFile.WriteLine("\t\t/// <summary>\r\n\t\t/// " + ItemsNote[colName] + "\r\n\t\t/// <summary>");
+                        createFile.WriteLine("\t\t/// <summary>\r\n\t\t/// " + ItemsNote[colName] + "\r\n\t\t/// </summary>");
                     }
                 }
                 

@@ -207,8 +207,8 @@ namespace codeCreaterDAL
                     {
                         ColmnsAndNetType ac = new ColmnsAndNetType();
                         ac.Columns = Convert.ToString(dr["name"]);
-                        // Both selected columns are aliased name. The lookup is case-insensitive,
-                        // so both lookups read the first one, the column name, not the type name.
+                        // The reader matches "Name" case-sensitively before it falls back to a
+                        // case-insensitive match, so this reads the type name b.Name.
                         ac.NetType = GetDbTypeByCodeType(dr["Name"].ToString(),dtac);
                         // Columns with no mapped code type are left out, so the result can be
                         // shorter than the table.
