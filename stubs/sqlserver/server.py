@@ -184,9 +184,11 @@ def execute(catalog, sql, params, database, token=0xFD):
 
 def procedure(catalog, name, params):
     parts = [unquote(p).lower() for p in re.findall(IDENT, name)]
-    if parts[:-1] in ([], ["dbo"], ["sys"], ["master", "dbo"]) and parts[-1] == "sp_attach_db":
+    if parts[:-1] not in ([], ["dbo"], ["sys"], ["master", "dbo"]):
+        raise SqlError(2812, "Could not find stored procedure '%s'." % name)
+    if parts[-1] == "sp_attach_db":
         catalog.attach(params.get("@dbname", ""), params.get("@filename1", ""))
-    elif parts[:-1] in ([], ["dbo"], ["sys"], ["master", "dbo"]) and parts[-1] == "sp_detach_db":
+    elif parts[-1] == "sp_detach_db":
         catalog.detach(params.get("@dbname", ""))
     else:
         raise SqlError(2812, "Could not find stored procedure '%s'." % name)
@@ -226,7 +228,6 @@ class Session(socketserver.BaseRequestHandler):
         return buf
 
     def handle(self):
-        server = self.server
         self.database = self.login_database = None
         while True:
             kind, status, data = self.receive()
@@ -261,19 +262,17 @@ class Session(socketserver.BaseRequestHandler):
         return head + b"\xFF" + body
 
     def login(self, data):
-        r = Reader(data)
         fields = [struct.unpack_from("<HH", data, 36 + 4 * i) for i in range(9)]
         text = lambda i: data[fields[i][0]:fields[i][0] + 2 * fields[i][1]]
         user = text(1).decode("utf-16-le")
         password = bytes((((b ^ 0xA5) & 0x0F) << 4) | ((b ^ 0xA5) >> 4) for b in text(2)).decode("utf-16-le")
         requested = text(8).decode("utf-16-le")
-        r.pos = 8
-        client_packet = r.unpack("<I")
+        client_packet = struct.unpack_from("<I", data, 8)[0]
         if (user, password) != (self.server.user, self.server.password):
             raise SqlError(18456, "Login failed for user '%s'." % user, 14)
         self.database = self.login_database = self.server.catalog.find(requested or "master")
         version = b"\x74\x00\x00\x04"
-        ack = b"\x01" + version + b_varchar("Microsoft SQL Server") + bytes([14, 0, 0x0C, 0x1C])
+        ack = b"\x01" + version + b_varchar("SQL Server stand-in") + bytes([14, 0, 0x0C, 0x1C])
         collation = bytes([7, 5]) + COLLATION + b"\x00"
         return (envchange(1, self.database, "master")
                 + b"\xE3" + struct.pack("<H", len(collation)) + collation
