@@ -90,8 +90,8 @@ def unquote(identifier):
 
 
 class Reader:
-    def __init__(self, data, pos=0):
-        self.data, self.pos = data, pos
+    def __init__(self, data):
+        self.data, self.pos = data, 0
 
     def take(self, n):
         chunk = self.data[self.pos:self.pos + n]

@@ -34,8 +34,7 @@ namespace codeCreater.Tests
         [Fact]
         public void ConnectWithUserNameAndPassword()
         {
-            var login = new System.Data.SqlClient.SqlConnectionStringBuilder(
-                System.Configuration.ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString);
+            var login = standIn.Login;
             using (var window = new Window())
             {
                 window.Get<CheckBox>("ckDBValidatealidate").Checked = false;

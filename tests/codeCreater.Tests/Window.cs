@@ -26,16 +26,18 @@ namespace codeCreater.Tests
     public sealed class StandIn : IDisposable
     {
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "codeCreater-" + Guid.NewGuid().ToString("N"));
+        /// <summary>The login of App.config's ConnectionString, the one the stand-in accepts.</summary>
+        public readonly SqlConnectionStringBuilder Login =
+            new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString);
         readonly Process server;
 
         public StandIn()
         {
             Directory.CreateDirectory(Folder);
-            var login = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString);
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "stubs/sqlserver/server.py"))) root = Path.GetDirectoryName(root);
             server = Run(string.Format("\"{0}/stubs/sqlserver/server.py\" --user \"{1}\" --password \"{2}\" --state \"{3}/attached.json\"",
-                root, login.UserID, login.Password, Folder));
+                root, Login.UserID, Login.Password, Folder));
             if (server.StandardOutput.ReadLine() == null)
                 throw new Exception("the stand-in did not start (is port 1433 taken?): " + server.StandardError.ReadToEnd());
         }
