@@ -153,9 +153,16 @@ namespace codeCreater
         private void btnsever_Click(object sender, EventArgs e)
         {
             // After detaching, the list is re-read from the server, not edited locally, so it
-            // matches what actually remains attached.
-            codeCreaterManager.SeverSql(cboDBName.Text.Trim());
-            AddDBNames(cboDBName, codeCreaterManager.DBNames());
+            // matches what actually remains attached. A refused detach shows the server's message.
+            try
+            {
+                codeCreaterManager.SeverSql(cboDBName.Text.Trim());
+                AddDBNames(cboDBName, codeCreaterManager.DBNames());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -206,11 +213,11 @@ namespace codeCreater
             {
                 if (this.txtDBUser.Text != string.Empty && this.txtDBPWD.Text != string.Empty)
                 {
-                    // Builds a SQL login for the local default instance "."; the server text box
-                    // is not read here. Both user name and password must be non-empty, or the list
-                    // stays empty and the panel stays disabled.
+                    // Builds a SQL login for the server typed in the server text box. Both user name
+                    // and password must be non-empty, or the list stays empty and the panel stays
+                    // disabled.
                     SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
-                    builder.DataSource = ".";
+                    builder.DataSource = textBox1.Text;
                     builder.UserID = txtDBUser.Text;
                     builder.Password = txtDBPWD.Text;
                     string conStr = builder.ConnectionString;
@@ -298,9 +305,9 @@ namespace codeCreater
         }
 
         /// <summary>
-        /// Rebuilds the column grid for the selected table in the chosen target language. It
-        /// requires a selected table, because SelectedItem is dereferenced without a check. If
-        /// neither language button is checked, the type passed on is an empty string.
+        /// Rebuilds the column grid for the selected table in the chosen target language. With no
+        /// table selected the grid is left empty. If neither language button is checked, the type
+        /// passed on is an empty string.
         /// </summary>
         private void LoadTable()
         {
@@ -311,6 +318,7 @@ namespace codeCreater
             // Resetting the DataSource before rebinding makes the grid rebind even though the list
             // is replaced.
             dgvFill.DataSource = null;
+            if (_checkList.SelectedItem == null) return;
             string codeName = _checkList.SelectedItem.ToString();
             dgv = codeCreaterManager.getGetDbTypeByCodeType(codeName, cboDBNames.Text, type);
            
@@ -320,7 +328,7 @@ namespace codeCreater
 
         private void btnSaveNote_Click(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(txtItemNote.Text.Trim()) && _checkList.SelectedItems.Count > 0)
+            if (!string.IsNullOrEmpty(txtItemNote.Text.Trim()) && _checkList.SelectedItems.Count > 0 && dgvFill.SelectedCells.Count > 0)
             {
                 string colName=string.Empty;
                 string colNote=string.Empty;
@@ -382,8 +390,6 @@ namespace codeCreater
                 dgvMSAccess.DataSource = codeCreaterManager.NetMSAccess();
                 dgvoracle.DataSource = codeCreaterManager.NetOrcale();
                 foreach (string str in codeCreaterManager.NetNamespace()) txtImport.Text += str + "\r\n";
-                // LoadTable needs a selected table. Switching language before any table is listed
-                // reaches it with nothing selected.
                 LoadTable();
             }
             else
@@ -430,9 +436,9 @@ namespace codeCreater
                     }
                     MessageBox.Show("生成完毕", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("请关闭后在运行", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("请关闭后在运行\r\n" + ex.Message, "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
             }
@@ -455,8 +461,8 @@ namespace codeCreater
             {
                 URL = this.txtFillUrl.Text;
             }
-            FileStream fileName = new FileStream(URL + "\\" + className + postfix + ".java", FileMode.Create);
-            StreamWriter createFile = new StreamWriter(fileName, new UTF8Encoding(false));
+            using FileStream fileName = new FileStream(URL + "\\" + className + postfix + ".java", FileMode.Create);
+            using StreamWriter createFile = new StreamWriter(fileName, new UTF8Encoding(false));
             createFile.WriteLine("package " + this.txtUsing.Text + ";");
             createFile.WriteLine("\r\n\r\n" );
             // The import box is written as is, so its contents must already be valid Java import
@@ -526,8 +532,8 @@ namespace codeCreater
             {
                 URL = this.txtFillUrl.Text;
             }
-            FileStream fileName = new FileStream(URL + "\\" + className + postfix + ".cs", FileMode.Create);
-            StreamWriter createFile = new StreamWriter(fileName, Encoding.UTF8);
+            using FileStream fileName = new FileStream(URL + "\\" + className + postfix + ".cs", FileMode.Create);
+            using StreamWriter createFile = new StreamWriter(fileName, Encoding.UTF8);
 
             // The import box goes first, above the namespace, so for a .NET run it has to hold
             // using lines.

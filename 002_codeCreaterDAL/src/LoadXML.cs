@@ -191,9 +191,11 @@ namespace codeCreaterDAL
 
             List<ColmnsAndNetType> list = new List<ColmnsAndNetType>();
             // The database name is bracket-quoted the same way as in the table listing. The table
-            // name is passed as a parameter.
+            // name is passed as a parameter. A column's system type id is the user type id of one
+            // built-in type only, so alias types such as sysname add no rows, and a column of an
+            // alias type is read as its base type.
             string strsql = string.Format("use {0} select c.name,b.Name from sys.columns as c "
-                                        + "\r\ninner join sys.types as b on c.system_type_id = b.system_type_id"
+                                        + "\r\ninner join sys.types as b on c.system_type_id = b.user_type_id"
                                         + "\r\nwhere object_id=(select object_id from sys.tables where name=@TableName)", "[" + (DBName ?? string.Empty).Replace("]", "]]") + "]");
             using (SqlConnection conn = new SqlConnection(sqlserverconnString))
             {

@@ -4,7 +4,8 @@
 SQL Server can't be had on these machines, so this small TDS 7.4 server answers the
 statements and procedures that the code generator sends through System.Data.SqlClient,
 and hands the storage to SQLite: an attached ".mdf" is an SQLite database file whose
-tables use SQL Server type names. Every answer is read from that data.
+tables use SQL Server type names. SELECT statements run in SQLite over that data, with
+sys.databases, sys.tables, sys.columns and sys.types built from it.
 
   python3 stubs/sqlserver/server.py --user NAME --password SECRET [--port 1433] [--state FILE]
 
@@ -137,8 +138,8 @@ def result_set(columns, rows, token):
     for row in rows:
         out += b"\xD1"
         for value in row:
-            data = str(value).encode("utf-16-le")
-            out += struct.pack("<H", len(data)) + data
+            data = b"" if value is None else str(value).encode("utf-16-le")
+            out += struct.pack("<H", 0xFFFF if value is None else len(data)) + data
     return out + done(token, 0x10 | (token == 0xFF), 0xC1, len(rows))
 
 
@@ -146,13 +147,40 @@ def result_set(columns, rows, token):
 
 IDENT = r"(\[(?:[^\]]|\]\])*\]|\w+)"
 USE = re.compile(r"^\s*use\s+" + IDENT + r"\s*;?", re.I)
-COLUMNS = ("select c.name,b.name from sys.columns as c inner join sys.types as b on "
-           "c.system_type_id = b.system_type_id where object_id=(select object_id from sys.tables where name=@")
+SYS = re.compile(r"\bsys\.(databases|tables|columns|types)\b", re.I)
+PARAMETER = re.compile(r"@(\w+)")
+# The built-in rows of sys.types as (name, system_type_id, user_type_id): sysname is an alias of
+# nvarchar, and hierarchyid, geometry and geography share one system type.
+TYPES = [(name, number, number) for name, number in [
+    ("image", 34), ("text", 35), ("uniqueidentifier", 36), ("date", 40), ("time", 41), ("datetime2", 42),
+    ("datetimeoffset", 43), ("tinyint", 48), ("smallint", 52), ("int", 56), ("smalldatetime", 58), ("real", 59),
+    ("money", 60), ("datetime", 61), ("float", 62), ("sql_variant", 98), ("ntext", 99), ("bit", 104),
+    ("decimal", 106), ("numeric", 108), ("smallmoney", 122), ("bigint", 127), ("varbinary", 165),
+    ("varchar", 167), ("binary", 173), ("char", 175), ("timestamp", 189), ("nvarchar", 231), ("nchar", 239),
+    ("xml", 241)]] + [("hierarchyid", 240, 128), ("geometry", 240, 129), ("geography", 240, 130), ("sysname", 231, 256)]
 
 
 def tables(conn):
     return [r[0] for r in conn.execute(
         "select name from sqlite_master where type = 'table' and name not like 'sqlite_%' order by rowid")]
+
+
+def catalog_views(conn, databases):
+    """Fills sys.databases, sys.tables, sys.columns and sys.types (as temp tables sys_*) for this database."""
+    conn.executescript("""
+        create temp table sys_databases(name text collate nocase);
+        create temp table sys_types(name text collate nocase, system_type_id int, user_type_id int);
+        create temp table sys_tables(object_id integer primary key, name text collate nocase);
+        create temp table sys_columns(object_id int, column_id int, name text collate nocase,
+                                      system_type_id int, user_type_id int);""")
+    conn.executemany("insert into sys_databases values (?)", [(name,) for name in databases])
+    conn.executemany("insert into sys_types values (?, ?, ?)", TYPES)
+    ids = {name: (system, user) for name, system, user in TYPES}
+    for table in tables(conn):
+        object_id = conn.execute("insert into sys_tables(name) values (?)", (table,)).lastrowid
+        for cid, name, kind in conn.execute("select cid, name, type from pragma_table_info(?)", (table,)).fetchall():
+            system, user = ids.get(kind.split("(")[0].strip().lower(), (None, None))
+            conn.execute("insert into sys_columns values (?, ?, ?, ?, ?)", (object_id, cid + 1, name, system, user))
 
 
 def execute(catalog, sql, params, database, token=0xFD):
@@ -163,23 +191,28 @@ def execute(catalog, sql, params, database, token=0xFD):
         database = catalog.find(unquote(use.group(1)))
         out += envchange(1, database)
         sql = sql[use.end():]
-    text = " ".join(sql.split()).rstrip(";").lower()
-    if not text:
+    if not sql.strip().rstrip(";"):
         return out + done(token), database
-    if text == "select name from sys.databases":
-        return out + result_set(["name"], [[n] for n in catalog.names()], token), database
+    if not re.match(r"\s*select\b", sql, re.I):
+        raise SqlError(50000, "The SQL Server stand-in runs only SELECT statements: " + sql.strip()[:200])
     with closing(catalog.connect(database)) as conn:
-        if text == "select name from sys.tables":
-            return out + result_set(["name"], [[t] for t in tables(conn)], token), database
-        if text.startswith(COLUMNS) and text[len(COLUMNS):-1].isidentifier() and text.endswith(")"):
-            wanted = params.get("@" + text[len(COLUMNS):-1], "")
-            rows = []
-            for table in tables(conn):
-                if table.lower() == wanted.lower():
-                    for column in conn.execute("select name, type from pragma_table_info(?) order by cid", (table,)):
-                        rows.append([column[0], column[1].split("(")[0].strip().lower()])
-            return out + result_set(["name", "Name"], rows, token), database
-    raise SqlError(50000, "The SQL Server stand-in does not support this statement: " + sql.strip()[:200])
+        catalog_views(conn, catalog.names())
+        try:
+            cursor = conn.execute(SYS.sub(r"sys_\1", PARAMETER.sub(lambda m: ":" + m.group(1).lower(), sql)),
+                                  {name[1:]: value for name, value in params.items()})
+            rows = cursor.fetchall()
+        except sqlite3.Error as exc:
+            raise SqlError(102, "The SQL Server stand-in could not run this statement (%s): %s" % (exc, sql.strip()[:200]))
+        return out + result_set(column_names(sql, cursor.description), rows, token), database
+
+
+def column_names(sql, description):
+    """SQL Server names a result column as the select list spells it (b.Name gives "Name"); SQLite does not."""
+    listed = re.match(r"\s*select\s+(.*?)\s+from\b", sql, re.I | re.S)
+    written = [item.strip().split(".")[-1] for item in listed.group(1).split(",")] if listed else []
+    if len(written) != len(description):
+        return [d[0] for d in description]
+    return [w if w.lower() == d[0].lower() else d[0] for w, d in zip(written, description)]
 
 
 def procedure(catalog, name, params):

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -52,6 +54,12 @@ namespace codeCreater.Tests
                 Assert.False(window.Get<Panel>("plDBName").Enabled);
 
                 password.Text = login.Password;
+                var server = window.Get<TextBox>("textBox1");
+                server.Text = "nosuchserver.invalid";
+                Assert.Equal(new[] { "用户名或密码错误" }, window.Click("btnConnect"));
+                Assert.Empty(Items(window.Get<ComboBox>("cboDBNames")));
+
+                server.Text = ".";
                 Assert.Empty(window.Click("btnConnect"));
                 Assert.Contains("master", Items(window.Get<ComboBox>("cboDBNames")));
                 Assert.True(window.Get<Panel>("plDBName").Enabled);
@@ -91,6 +99,8 @@ namespace codeCreater.Tests
                 Assert.Equal(new[] { "分离数据库成功" }, window.Click("btnsever"));
 
                 Assert.DoesNotContain("Detached", Items(list));
+                list.Text = "master";
+                Assert.Contains("Cannot detach", Assert.Single(window.Click("btnsever")));
                 window.Click("btnConnect");
                 Assert.DoesNotContain("Detached", Items(window.Get<ComboBox>("cboDBNames")));
                 window.Get<TabControl>("tabControl2").SelectedIndex = 0;
@@ -122,6 +132,8 @@ namespace codeCreater.Tests
                 window.Get<RadioButton>("rdoAccess").Checked = true;
                 tables.SelectedIndex = 0;
                 Assert.Empty(Window.Rows(window.Get<DataGridView>("dgvFill")));
+                window.Get<TextBox>("txtItemNote").Text = "备注";
+                Assert.Empty(window.Click("btnSaveNote"));
                 window.Get<RadioButton>("rdoSql").Checked = true;
                 tables.SelectedIndex = 1;
                 Assert.Equal(5, Window.Rows(window.Get<DataGridView>("dgvFill")).Length);
@@ -131,6 +143,22 @@ namespace codeCreater.Tests
                 Assert.Equal(2, tables.CheckedItems.Count);
                 all.Checked = false;
                 Assert.Empty(tables.CheckedItems);
+            }
+        }
+
+        [Fact]
+        public void ColumnsAreListedOnceWhenAnAliasTypeIsMapped()
+        {
+            string folder = Path.Combine(standIn.Folder, "aliased");
+            Directory.CreateDirectory(folder);
+            string settings = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UserSetting.xml"));
+            File.WriteAllText(Path.Combine(folder, "UserSetting.xml"),
+                settings.Replace("<NetSqlServer>", "<NetSqlServer><Type><DBType>sysname</DBType><NetType>string</NetType></Type>"));
+            using (var window = new Window(folder))
+            {
+                window.Attach(standIn.Mdf("Aliased", "create table Names(userName nvarchar(50), owner sysname)"));
+                window.ListTables("Aliased");
+                Assert.Equal(new[] { "userName:string", "owner:string" }, Window.Rows(window.Get<DataGridView>("dgvFill")));
             }
         }
     }

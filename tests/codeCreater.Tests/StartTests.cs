@@ -45,6 +45,11 @@ namespace codeCreater.Tests
                 Assert.Contains("nvarchar:string", Window.Rows(window.Get<DataGridView>("dgvSqlServer")));
                 Assert.StartsWith("using System;", window.Get<TextBox>("txtImport").Text);
                 Assert.Contains("userName:string", Window.Rows(window.Get<DataGridView>("dgvFill")));
+
+                window.Attach(standIn.Mdf("NoTables", "create table t(a int); drop table t"));
+                window.ListTables("NoTables");
+                Assert.Empty(Window.Messages(() => java.Checked = true));
+                Assert.Empty(Window.Rows(window.Get<DataGridView>("dgvFill")));
             }
         }
     }

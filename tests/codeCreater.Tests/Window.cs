@@ -72,9 +72,10 @@ namespace codeCreater.Tests
                                  + "create table Orders(orderId bigint, note ntext, price money, code uniqueidentifier, qty smallint)";
         public readonly Creater Form;
 
-        public Window()
+        /// <param name="folder">the folder it starts in, where UserSetting.xml is read; the output folder if null</param>
+        public Window(string folder = null)
         {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.CurrentDirectory = folder ?? AppDomain.CurrentDomain.BaseDirectory;
             codeCreaterManager.loadXML = new LoadXML();
             Form = new Creater();
             Form.Show();
