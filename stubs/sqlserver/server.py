@@ -138,8 +138,11 @@ def result_set(columns, rows, token):
     for row in rows:
         out += b"\xD1"
         for value in row:
-            data = b"" if value is None else str(value).encode("utf-16-le")
-            out += struct.pack("<H", 0xFFFF if value is None else len(data)) + data
+            if value is None:
+                out += b"\xFF\xFF"  # NULL
+                continue
+            data = str(value).encode("utf-16-le")
+            out += struct.pack("<H", len(data)) + data
     return out + done(token, 0x10 | (token == 0xFF), 0xC1, len(rows))
 
 
