@@ -59,9 +59,9 @@ namespace codeCreaterBLL
             return createrService.DBNames(connString);
         }
         //获取表名
-        public static List<String> TableName(string TableName)
+        public static List<String> TableName(string DBName)
         {
-            return createrService.TableName(TableName);
+            return createrService.TableName(DBName);
         }
         //获取对应选中区域的类型
         public static List<ColmnsAndNetType> getGetDbTypeByCodeType(string TableName, string DBName, string CodeType)

@@ -44,7 +44,7 @@ namespace codeCreaterDAL.Access
 
         }
 
-        public List<string> TableName(string TableName)
+        public List<string> TableName(string DBName)
         {
             throw new Exception("The method or operation is not implemented.");
             

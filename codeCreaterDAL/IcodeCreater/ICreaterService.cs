@@ -11,6 +11,6 @@ namespace IcodeCreater
         void SeverSql(string sqlName);
         List<string> DBNames();
         List<string> DBNames(string connString);
-        List<string> TableName(string TableName);
+        List<string> TableName(string DBName);
     }
 }

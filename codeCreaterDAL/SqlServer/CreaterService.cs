@@ -143,14 +143,14 @@ namespace codeCreaterDAL.SqlServer
         /// <summary>
         /// 根据选定的数据库来动态加载表
         /// </summary>
-        /// <param name="TableName">数据库名</param>
+        /// <param name="DBName">数据库名</param>
         /// <returns></returns>
-        public List<string> TableName(string TableName)
+        public List<string> TableName(string DBName)
         {
             List<string> list = new List<string>();
-            // The parameter holds a database name despite its name. It is wrapped in brackets with
-            // each ] doubled, so my]db becomes [my]]db]. A null argument becomes [].
-            string strsql = string.Format("USE {0} SELECT name FROM sys.tables", "[" + (TableName ?? string.Empty).Replace("]", "]]") + "]");
+            // The database name is wrapped in brackets with each ] doubled, so my]db becomes
+            // [my]]db]. A null argument becomes [].
+            string strsql = string.Format("USE {0} SELECT name FROM sys.tables", "[" + (DBName ?? string.Empty).Replace("]", "]]") + "]");
             using (SqlConnection conn = new SqlConnection(sqlserverconnString))
             {
                 // USE switches the database only for this batch, so sys.tables is read from the
