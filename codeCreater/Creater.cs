@@ -37,7 +37,7 @@ namespace codeCreater
         private TextBox txtDBUser;
         private Label label3;
         private Label label2;
-        private CheckBox ckDBValidatealidate;
+        private CheckBox ckDBValidate;
         private Label label1;
         private TextBox textBox1;
         private Button btnConnect;
@@ -58,7 +58,7 @@ namespace codeCreater
         private Label label7;
         private GroupBox groupBox2;
         private Panel panel1;
-        private RadioButton rodnet;
+        private RadioButton rdonet;
         private RadioButton rdojava;
         private Label label9;
         private Panel plJava;
@@ -191,7 +191,7 @@ namespace codeCreater
         private void Creater_Load(object sender, EventArgs e)
         {
             // The mapping data is loaded before the grids are bound. Binding reads the .NET
-            // mappings because rodnet starts checked.
+            // mappings because rdonet starts checked.
             codeCreaterManager.AddXML();
             dgvSqlServer.DataSource = codeCreaterManager.NetSqltype();
             dgvMSAccess.DataSource = codeCreaterManager.NetMSAccess();
@@ -207,7 +207,7 @@ namespace codeCreater
 
             // When integrated security is ticked, the parameterless overload is used and the user
             // and password boxes are ignored.
-            if (ckDBValidatealidate.Checked)
+            if (ckDBValidate.Checked)
                 listDBName = codeCreaterManager.DBNames();
             else
             {
@@ -241,9 +241,9 @@ namespace codeCreater
 
         }
 
-        private void ckDBValidatealidate_CheckedChanged(object sender, EventArgs e)
+        private void ckDBValidate_CheckedChanged(object sender, EventArgs e)
         {
-            if (ckDBValidatealidate.Checked)
+            if (ckDBValidate.Checked)
             {
                 plUser.Enabled = false;
             }
@@ -312,7 +312,7 @@ namespace codeCreater
         private void LoadTable()
         {
             string type = string.Empty;
-            if (rodnet.Checked) type = "Net";
+            if (rdonet.Checked) type = "Net";
             else if (rdojava.Checked) type = "Java";
             dgv.Clear();
             // Resetting the DataSource before rebinding makes the grid rebind even though the list
@@ -373,10 +373,10 @@ namespace codeCreater
         /// and once for the button being checked. Each run reloads the type tables, replaces the
         /// import text and rebuilds the column grid.
         /// </summary>
-        private void rodnet_CheckedChanged(object sender, EventArgs e)
+        private void rdonet_CheckedChanged(object sender, EventArgs e)
         {
 
-            if (rodnet.Checked)
+            if (rdonet.Checked)
             {
                 plNet.Enabled = true;
                 plJava.Enabled = false;
@@ -423,7 +423,7 @@ namespace codeCreater
                     foreach (string cheLi in this._checkList.CheckedItems)
                     {
                         List<ColmnsAndNetType> dgv = new List<ColmnsAndNetType>();
-                        if (rodnet.Checked)
+                        if (rdonet.Checked)
                         {
                             dgv = codeCreaterManager.getGetDbTypeByCodeType(cheLi.ToString(), this.cboDBNames.Text, "Net");
                             NetCreateFill(dgv, cheLi.ToString(), txtNet.Text);
@@ -651,7 +651,7 @@ namespace codeCreater
             this.txtDBUser = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.ckDBValidatealidate = new System.Windows.Forms.CheckBox();
+            this.ckDBValidate = new System.Windows.Forms.CheckBox();
             this.label1 = new System.Windows.Forms.Label();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -681,7 +681,7 @@ namespace codeCreater
             this.label11 = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.rodnet = new System.Windows.Forms.RadioButton();
+            this.rdonet = new System.Windows.Forms.RadioButton();
             this.rdojava = new System.Windows.Forms.RadioButton();
             this.plNet = new System.Windows.Forms.Panel();
             this.label10 = new System.Windows.Forms.Label();
@@ -918,7 +918,7 @@ namespace codeCreater
             this.SqlService.Controls.Add(this.btnConnect);
             this.SqlService.Controls.Add(this.plDBName);
             this.SqlService.Controls.Add(this.plUser);
-            this.SqlService.Controls.Add(this.ckDBValidatealidate);
+            this.SqlService.Controls.Add(this.ckDBValidate);
             this.SqlService.Controls.Add(this.label1);
             this.SqlService.Controls.Add(this.textBox1);
             this.SqlService.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -1031,19 +1031,19 @@ namespace codeCreater
             this.label2.TabIndex = 2;
             this.label2.Text = "密码：";
             // 
-            // ckDBValidatealidate
+            // ckDBValidate
             // 
-            this.ckDBValidatealidate.AutoSize = true;
-            this.ckDBValidatealidate.Checked = true;
-            this.ckDBValidatealidate.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ckDBValidatealidate.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-            this.ckDBValidatealidate.Location = new System.Drawing.Point(184, 24);
-            this.ckDBValidatealidate.Name = "ckDBValidatealidate";
-            this.ckDBValidatealidate.Size = new System.Drawing.Size(96, 16);
-            this.ckDBValidatealidate.TabIndex = 2;
-            this.ckDBValidatealidate.Text = "集成安全验证";
-            this.ckDBValidatealidate.UseVisualStyleBackColor = true;
-            this.ckDBValidatealidate.CheckedChanged += new System.EventHandler(this.ckDBValidatealidate_CheckedChanged);
+            this.ckDBValidate.AutoSize = true;
+            this.ckDBValidate.Checked = true;
+            this.ckDBValidate.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.ckDBValidate.ForeColor = System.Drawing.SystemColors.ActiveCaption;
+            this.ckDBValidate.Location = new System.Drawing.Point(184, 24);
+            this.ckDBValidate.Name = "ckDBValidate";
+            this.ckDBValidate.Size = new System.Drawing.Size(96, 16);
+            this.ckDBValidate.TabIndex = 2;
+            this.ckDBValidate.Text = "集成安全验证";
+            this.ckDBValidate.UseVisualStyleBackColor = true;
+            this.ckDBValidate.CheckedChanged += new System.EventHandler(this.ckDBValidate_CheckedChanged);
             // 
             // label1
             // 
@@ -1373,25 +1373,25 @@ namespace codeCreater
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.rodnet);
+            this.panel1.Controls.Add(this.rdonet);
             this.panel1.Controls.Add(this.rdojava);
             this.panel1.Location = new System.Drawing.Point(6, 19);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(316, 41);
             this.panel1.TabIndex = 2;
             // 
-            // rodnet
+            // rdonet
             // 
-            this.rodnet.AutoSize = true;
-            this.rodnet.Checked = true;
-            this.rodnet.Location = new System.Drawing.Point(27, 14);
-            this.rodnet.Name = "rodnet";
-            this.rodnet.Size = new System.Drawing.Size(92, 16);
-            this.rodnet.TabIndex = 0;
-            this.rodnet.TabStop = true;
-            this.rodnet.Text = ".NET实体类";
-            this.rodnet.UseVisualStyleBackColor = true;
-            this.rodnet.CheckedChanged += new System.EventHandler(this.rodnet_CheckedChanged);
+            this.rdonet.AutoSize = true;
+            this.rdonet.Checked = true;
+            this.rdonet.Location = new System.Drawing.Point(27, 14);
+            this.rdonet.Name = "rdonet";
+            this.rdonet.Size = new System.Drawing.Size(92, 16);
+            this.rdonet.TabIndex = 0;
+            this.rdonet.TabStop = true;
+            this.rdonet.Text = ".NET实体类";
+            this.rdonet.UseVisualStyleBackColor = true;
+            this.rdonet.CheckedChanged += new System.EventHandler(this.rdonet_CheckedChanged);
             // 
             // rdojava
             // 
@@ -1402,7 +1402,7 @@ namespace codeCreater
             this.rdojava.TabIndex = 1;
             this.rdojava.Text = "Java实体类";
             this.rdojava.UseVisualStyleBackColor = true;
-            this.rdojava.CheckedChanged += new System.EventHandler(this.rodnet_CheckedChanged);
+            this.rdojava.CheckedChanged += new System.EventHandler(this.rdonet_CheckedChanged);
             // 
             // plNet
             // 

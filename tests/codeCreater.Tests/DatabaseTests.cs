@@ -39,7 +39,7 @@ namespace codeCreater.Tests
             var login = standIn.Login;
             using (var window = new Window())
             {
-                window.Get<CheckBox>("ckDBValidatealidate").Checked = false;
+                window.Get<CheckBox>("ckDBValidate").Checked = false;
                 Assert.True(window.Get<Panel>("plUser").Enabled);
                 var user = window.Get<TextBox>("txtDBUser");
                 var password = window.Get<TextBox>("txtDBPWD");

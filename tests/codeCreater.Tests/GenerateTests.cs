@@ -42,7 +42,7 @@ namespace codeCreater.Tests
         [Fact]
         public void GeneratesDotNetClassesThatCompile()
         {
-            using (var window = Ready("NetGen", "rodnet"))
+            using (var window = Ready("NetGen", "rdonet"))
             {
                 Assert.Equal(new[] { "生成完毕" }, window.Click("btnReading"));
 
@@ -84,7 +84,7 @@ namespace codeCreater.Tests
         [Fact]
         public void ClassAndFieldNotesBecomeComments()
         {
-            using (var window = Ready("Noted", "rodnet"))
+            using (var window = Ready("Noted", "rdonet"))
             {
                 window.Get<TextBox>("txtClassNote").Text = "用户表";
                 window.Click("btnClassNote");
@@ -110,7 +110,7 @@ namespace codeCreater.Tests
         [Fact]
         public void EmptyNamespaceWritesNothing()
         {
-            using (var window = Ready("Unnamed", "rodnet"))
+            using (var window = Ready("Unnamed", "rdonet"))
             {
                 window.Get<TextBox>("txtUsing").Text = "";
                 Assert.Equal(new[] { "命名空间或导包不能为空" }, window.Click("btnReading"));

@@ -41,7 +41,7 @@ namespace codeCreater.Tests
                 Assert.Equal("import java.util.Date;\r\nimport java.math.BigDecimal;\r\n", window.Get<TextBox>("txtImport").Text);
                 Assert.Contains("userName:String", Window.Rows(window.Get<DataGridView>("dgvFill")));
 
-                Assert.Empty(Window.Messages(() => window.Get<RadioButton>("rodnet").Checked = true));
+                Assert.Empty(Window.Messages(() => window.Get<RadioButton>("rdonet").Checked = true));
                 Assert.Contains("nvarchar:string", Window.Rows(window.Get<DataGridView>("dgvSqlServer")));
                 Assert.StartsWith("using System;", window.Get<TextBox>("txtImport").Text);
                 Assert.Contains("userName:string", Window.Rows(window.Get<DataGridView>("dgvFill")));
