@@ -195,7 +195,7 @@ namespace codeCreater
             codeCreaterManager.AddXML();
             dgvSqlServer.DataSource = codeCreaterManager.NetSqltype();
             dgvMSAccess.DataSource = codeCreaterManager.NetMSAccess();
-            dgvoracle.DataSource = codeCreaterManager.NetOrcale();
+            dgvoracle.DataSource = codeCreaterManager.NetOracle();
             foreach (string str in codeCreaterManager.NetNamespace()) txtImport.Text += str + "\r\n";
 
         }
@@ -388,7 +388,7 @@ namespace codeCreater
                 this.txtImport.Text = "";
                 dgvSqlServer.DataSource = codeCreaterManager.NetSqltype();
                 dgvMSAccess.DataSource = codeCreaterManager.NetMSAccess();
-                dgvoracle.DataSource = codeCreaterManager.NetOrcale();
+                dgvoracle.DataSource = codeCreaterManager.NetOracle();
                 foreach (string str in codeCreaterManager.NetNamespace()) txtImport.Text += str + "\r\n";
                 LoadTable();
             }
@@ -403,7 +403,7 @@ namespace codeCreater
                 this.txtImport.Text = "";
                 dgvSqlServer.DataSource = codeCreaterManager.JavaSqltype();
                 dgvMSAccess.DataSource = codeCreaterManager.JavaMSAccess();
-                dgvoracle.DataSource = codeCreaterManager.JavaOrcale();
+                dgvoracle.DataSource = codeCreaterManager.JavaOracle();
                 foreach (string str in codeCreaterManager.JavaImport()) txtImport.Text += str + "\r\n";
 
                 LoadTable();

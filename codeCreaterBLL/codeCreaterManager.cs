@@ -75,12 +75,12 @@ namespace codeCreaterBLL
         {
             loadXML.AddXML();
         }
-        //sqlSql to Net
+        //SqlServer to Net
         public static List<DBTypeAndCodeType> NetSqltype()
         {
             return loadXML.NetSqltypes();
         }
-        //sqlSql to Java
+        //SqlServer to Java
         public static List<DBTypeAndCodeType> JavaSqltype()
         {
             return loadXML.JavaSqltypes();
@@ -95,15 +95,15 @@ namespace codeCreaterBLL
         {
             return loadXML.JavaMSAccesss();
         }
-        //Orcale to Net
-        public static List<DBTypeAndCodeType> NetOrcale()
+        //Oracle to Net
+        public static List<DBTypeAndCodeType> NetOracle()
         {
-            return loadXML.NetOrcales();
+            return loadXML.NetOracles();
         }
-        //Orcale to Java
-        public static List<DBTypeAndCodeType> JavaOrcale()
+        //Oracle to Java
+        public static List<DBTypeAndCodeType> JavaOracle()
         {
-            return loadXML.JavaOrcales();
+            return loadXML.JavaOracles();
         }
         //加载Net命名空间
         public static List<string> NetNamespace()

@@ -28,8 +28,8 @@ namespace codeCreaterDAL
         List<DBTypeAndCodeType> JavaSqltype = new List<DBTypeAndCodeType>();
         List<DBTypeAndCodeType> NetMSAccess = new List<DBTypeAndCodeType>();
         List<DBTypeAndCodeType> JavaMSAccess = new List<DBTypeAndCodeType>();
-        List<DBTypeAndCodeType> NetOrcale = new List<DBTypeAndCodeType>();
-        List<DBTypeAndCodeType> JavaOrcale = new List<DBTypeAndCodeType>();
+        List<DBTypeAndCodeType> NetOracle = new List<DBTypeAndCodeType>();
+        List<DBTypeAndCodeType> JavaOracle = new List<DBTypeAndCodeType>();
         /// <summary>
         /// 命名空间
         /// </summary>
@@ -140,7 +140,7 @@ namespace codeCreaterDAL
                                                 {
                                                     if (xnc.Name == "DBType") { dtac.DbType = xnc.InnerText; } else { dtac.NetType = xnc.InnerText; }
                                                 }
-                                                NetOrcale.Add(dtac);
+                                                NetOracle.Add(dtac);
                                             }
                                             break;
                                         case "JavaOracle"://判断是否是JavaOracle节点
@@ -151,7 +151,7 @@ namespace codeCreaterDAL
                                                 {
                                                     if (xnc.Name == "DBType") { dtac.DbType = xnc.InnerText; } else { dtac.NetType = xnc.InnerText; }
                                                 }
-                                                JavaOrcale.Add(dtac);
+                                                JavaOracle.Add(dtac);
                                             }
                                             break;
                                     }
@@ -288,9 +288,9 @@ namespace codeCreaterDAL
         /// 返回.NET-Oracle的XML对应关系集合
         /// </summary>
         /// <returns></returns>
-        public List<DBTypeAndCodeType> NetOrcales()
+        public List<DBTypeAndCodeType> NetOracles()
         {
-            return NetOrcale;
+            return NetOracle;
         }
 
 
@@ -298,9 +298,9 @@ namespace codeCreaterDAL
         /// 返回JAVA-Oracle的XML对应关系集合
         /// </summary>
         /// <returns></returns>
-        public List<DBTypeAndCodeType> JavaOrcales()
+        public List<DBTypeAndCodeType> JavaOracles()
         {
-            return JavaOrcale;
+            return JavaOracle;
         }
 
         /// <summary>
