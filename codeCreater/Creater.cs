@@ -453,7 +453,7 @@ namespace codeCreater
         /// the first column is written before the loop that adds the rest. FileMode.Create
         /// overwrites an existing file of the same name.
         /// </summary>
-        private void JavaCreateFill(List<ColmnsAndNetType> ChekcList, string className, string postfix)
+        private void JavaCreateFill(List<ColmnsAndNetType> ColumnList, string className, string postfix)
         {
             // A folder typed or browsed on the settings tab wins over the stored default folder.
             string URL = codeCreaterManager.LoadFillUrl();
@@ -477,9 +477,9 @@ namespace codeCreater
             }
             createFile.WriteLine("public class " + className + postfix + "{");
             //写入字段
-            for (int i = 0; i < ChekcList.Count; i++)
+            for (int i = 0; i < ColumnList.Count; i++)
             {
-                createFile.WriteLine("\tprivate " + ChekcList[i].NetType + " " + ChekcList[i].Columns + ";");
+                createFile.WriteLine("\tprivate " + ColumnList[i].NetType + " " + ColumnList[i].Columns + ";");
             }
             createFile.WriteLine("\r\n");
             //写入构造函数
@@ -488,30 +488,30 @@ namespace codeCreater
             createFile.WriteLine("\tpublic " + className + postfix + "(");
             // The first parameter has no leading comma and each later one gets ",", so the
             // parameter list stays valid Java.
-            createFile.WriteLine("\t\t" + ChekcList[0].NetType + " " + ChekcList[0].Columns);
-            for (int i = 1; i < ChekcList.Count; i++)
+            createFile.WriteLine("\t\t" + ColumnList[0].NetType + " " + ColumnList[0].Columns);
+            for (int i = 1; i < ColumnList.Count; i++)
             {
-                createFile.WriteLine("\t\t," + ChekcList[i].NetType + " " + ChekcList[i].Columns );
+                createFile.WriteLine("\t\t," + ColumnList[i].NetType + " " + ColumnList[i].Columns );
             }
             createFile.WriteLine("\t\t){");
-            for (int i = 0; i < ChekcList.Count; i++)
+            for (int i = 0; i < ColumnList.Count; i++)
             {
-                createFile.WriteLine("\t\t\t this." + ChekcList[i].Columns + " =  " + ChekcList[i].Columns + ";");
+                createFile.WriteLine("\t\t\t this." + ColumnList[i].Columns + " =  " + ColumnList[i].Columns + ";");
             }
             createFile.WriteLine("\t\t}");
             createFile.WriteLine("\r\n\r\n");
             //页面属性
-            for (int i = 0; i < ChekcList.Count; i++)
+            for (int i = 0; i < ColumnList.Count; i++)
             {
                 
                 // Getter and setter names upper-case only the first character of the column name,
                 // so "userName" becomes getUserName. The column name must be non-empty or
                 // Substring(0, 1) throws.
-                createFile.WriteLine("\t\tpublic " + ChekcList[i].NetType + " get" + ChekcList[i].Columns.Substring(0, 1).ToUpper() + ChekcList[i].Columns.Substring(1) + "(){");
-                createFile.WriteLine("\t\t\t return " + ChekcList[i].Columns + ";");
+                createFile.WriteLine("\t\tpublic " + ColumnList[i].NetType + " get" + ColumnList[i].Columns.Substring(0, 1).ToUpper() + ColumnList[i].Columns.Substring(1) + "(){");
+                createFile.WriteLine("\t\t\t return " + ColumnList[i].Columns + ";");
                 createFile.WriteLine("\t\t}");
-                createFile.WriteLine("\t\tpublic void set" + ChekcList[i].Columns.Substring(0, 1).ToUpper() + ChekcList[i].Columns.Substring(1) + "(" + ChekcList[i].NetType + " " + ChekcList[i].Columns + "){");
-                createFile.WriteLine("\t\t\t this." + ChekcList[i].Columns + " = " + ChekcList[i].Columns + ";");
+                createFile.WriteLine("\t\tpublic void set" + ColumnList[i].Columns.Substring(0, 1).ToUpper() + ColumnList[i].Columns.Substring(1) + "(" + ColumnList[i].NetType + " " + ColumnList[i].Columns + "){");
+                createFile.WriteLine("\t\t\t this." + ColumnList[i].Columns + " = " + ColumnList[i].Columns + ";");
                 createFile.WriteLine("\t\t}");
           
             }
@@ -525,7 +525,7 @@ namespace codeCreater
         /// Writes a C# class named table name plus suffix, with a backing field "_column" and a
         /// property per column. It needs at least one column, and it overwrites an existing file.
         /// </summary>
-        private void NetCreateFill(List<ColmnsAndNetType> ChekcList, string className, string postfix)
+        private void NetCreateFill(List<ColmnsAndNetType> ColumnList, string className, string postfix)
         {
             string URL = codeCreaterManager.LoadFillUrl();
             if (!string.IsNullOrEmpty(this.txtFillUrl.Text))
@@ -555,35 +555,35 @@ namespace codeCreater
 
             //构造函序
             createFile.WriteLine("\t\tpublic " + className + postfix + "(){}");
-            string Paramter=string.Empty;
+            string Parameter=string.Empty;
                 // Builds the constructor parameter list with the first column seeded and each
                 // later one preceded by a comma, so there is never a stray leading or trailing
                 // comma.
-                Paramter=ChekcList[0].NetType + " " + ChekcList[0].Columns;
-            for (int i = 1; i < ChekcList.Count; i++)
+                Parameter=ColumnList[0].NetType + " " + ColumnList[0].Columns;
+            for (int i = 1; i < ColumnList.Count; i++)
             {
-                Paramter += ",\r\n\t\t\t\t" + ChekcList[i].NetType + " " + ChekcList[i].Columns;
+                Parameter += ",\r\n\t\t\t\t" + ColumnList[i].NetType + " " + ColumnList[i].Columns;
             }
-            createFile.WriteLine("\t\tpublic " + className + postfix + "("+Paramter+")\r\n\t\t{");
-            for (int i = 0; i < ChekcList.Count; i++)
+            createFile.WriteLine("\t\tpublic " + className + postfix + "("+Parameter+")\r\n\t\t{");
+            for (int i = 0; i < ColumnList.Count; i++)
             {
-                createFile.WriteLine("\t\t\tthis._" + ChekcList[i].Columns + " = " + ChekcList[i].Columns + ";");
+                createFile.WriteLine("\t\t\tthis._" + ColumnList[i].Columns + " = " + ColumnList[i].Columns + ";");
             }
             createFile.WriteLine("\t\t}");
             //写入该类字段
 
-            for (int i = 0; i < ChekcList.Count; i++)
+            for (int i = 0; i < ColumnList.Count; i++)
             {
-                createFile.WriteLine("\t\tprivate " + ChekcList[i].NetType + " _" + ChekcList[i].Columns + ";");
+                createFile.WriteLine("\t\tprivate " + ColumnList[i].NetType + " _" + ColumnList[i].Columns + ";");
             }
             //属性
-            for (int i = 0; i < ChekcList.Count; i++)
+            for (int i = 0; i < ColumnList.Count; i++)
             {
                 // A field note applies to every table that has a column of that name, because
                 // notes are keyed by column name alone.
                 foreach (string colName in ItemsNote.Keys)
                 {
-                    if (colName == ChekcList[i].Columns)
+                    if (colName == ColumnList[i].Columns)
                     {
                         createFile.WriteLine("\t\t/// <summary>\r\n\t\t/// " + ItemsNote[colName] + "\r\n\t\t/// </summary>");
                     }
@@ -592,7 +592,7 @@ namespace codeCreater
                 // The property name upper-cases the first letter of the column name. Its backing
                 // field keeps the original name with an underscore, so the two cannot clash even
                 // when the column already starts upper-case.
-                createFile.WriteLine("\t\tpublic " + ChekcList[i].NetType + " " + ChekcList[i].Columns.Substring(0, 1).ToUpper() + ChekcList[i].Columns.Substring(1) + "\r\n\t\t{\r\n\t\t\tget{ return _" + ChekcList[i].Columns + "; }\r\n\t\t\tset{ _" + ChekcList[i].Columns + "=value; }\r\n\t\t}");
+                createFile.WriteLine("\t\tpublic " + ColumnList[i].NetType + " " + ColumnList[i].Columns.Substring(0, 1).ToUpper() + ColumnList[i].Columns.Substring(1) + "\r\n\t\t{\r\n\t\t\tget{ return _" + ColumnList[i].Columns + "; }\r\n\t\t\tset{ _" + ColumnList[i].Columns + "=value; }\r\n\t\t}");
             }
          
 
