@@ -100,11 +100,11 @@ namespace codeCreater
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            int isMdf = txtSqlUrl.Text.LastIndexOf('.');
+            int dotIndex = txtSqlUrl.Text.LastIndexOf('.');
             // Only a ".mdf" that starts at the last dot passes. The length check stops Substring
             // from running past the end when the text ends in fewer than four characters after
             // that dot. A name with no dot gives -1 and is rejected before any Substring runs.
-            if (isMdf > -1 && txtSqlUrl.Text.Length - isMdf >= 4 && txtSqlUrl.Text.Substring(isMdf, 4) == ".mdf")
+            if (dotIndex > -1 && txtSqlUrl.Text.Length - dotIndex >= 4 && txtSqlUrl.Text.Substring(dotIndex, 4) == ".mdf")
             {
                 try
                 {
@@ -112,7 +112,7 @@ namespace codeCreater
                     // dot at 12, so the substring runs from 8 for 12 - 7 - 1 = 4 characters and
                     // yields "Shop". The file's base name becomes the database name for the
                     // attach.
-                    string dbName = txtSqlUrl.Text.Substring(txtSqlUrl.Text.LastIndexOf("\\") + 1, isMdf - txtSqlUrl.Text.LastIndexOf("\\") - 1);
+                    string dbName = txtSqlUrl.Text.Substring(txtSqlUrl.Text.LastIndexOf("\\") + 1, dotIndex - txtSqlUrl.Text.LastIndexOf("\\") - 1);
                     codeCreaterManager.AddSql(dbName,txtSqlUrl.Text);
                     AddDBNames(cboDBNames,codeCreaterManager.DBNames());
                 }
@@ -420,18 +420,18 @@ namespace codeCreater
                     // Generates one file per checked table. The highlighted table does not count
                     // unless it is also ticked. Columns are fetched again per table and are not
                     // taken from the grid.
-                    foreach (string cheLi in this._checkList.CheckedItems)
+                    foreach (string tableName in this._checkList.CheckedItems)
                     {
                         List<ColmnsAndNetType> dgv = new List<ColmnsAndNetType>();
                         if (rdonet.Checked)
                         {
-                            dgv = codeCreaterManager.getGetDbTypeByCodeType(cheLi.ToString(), this.cboDBNames.Text, "Net");
-                            NetCreateFill(dgv, cheLi.ToString(), txtNet.Text);
+                            dgv = codeCreaterManager.getGetDbTypeByCodeType(tableName.ToString(), this.cboDBNames.Text, "Net");
+                            NetCreateFill(dgv, tableName.ToString(), txtNet.Text);
                         }
                         else if (rdojava.Checked)
                         {
-                            dgv = codeCreaterManager.getGetDbTypeByCodeType(cheLi.ToString(), this.cboDBNames.Text, "Java");
-                            JavaCreateFill(dgv, cheLi.ToString(), txtJava.Text);
+                            dgv = codeCreaterManager.getGetDbTypeByCodeType(tableName.ToString(), this.cboDBNames.Text, "Java");
+                            JavaCreateFill(dgv, tableName.ToString(), txtJava.Text);
                         }
                     }
                     MessageBox.Show("生成完毕", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -461,8 +461,8 @@ namespace codeCreater
             {
                 URL = this.txtFillUrl.Text;
             }
-            using FileStream fileName = new FileStream(URL + "\\" + className + postfix + ".java", FileMode.Create);
-            using StreamWriter createFile = new StreamWriter(fileName, new UTF8Encoding(false));
+            using FileStream fileStream = new FileStream(URL + "\\" + className + postfix + ".java", FileMode.Create);
+            using StreamWriter createFile = new StreamWriter(fileStream, new UTF8Encoding(false));
             createFile.WriteLine("package " + this.txtUsing.Text + ";");
             createFile.WriteLine("\r\n\r\n" );
             // The import box is written as is, so its contents must already be valid Java import
@@ -517,7 +517,7 @@ namespace codeCreater
             }
             createFile.WriteLine("}");
             createFile.Close();
-            fileName.Close();
+            fileStream.Close();
         }
 
 
@@ -532,8 +532,8 @@ namespace codeCreater
             {
                 URL = this.txtFillUrl.Text;
             }
-            using FileStream fileName = new FileStream(URL + "\\" + className + postfix + ".cs", FileMode.Create);
-            using StreamWriter createFile = new StreamWriter(fileName, Encoding.UTF8);
+            using FileStream fileStream = new FileStream(URL + "\\" + className + postfix + ".cs", FileMode.Create);
+            using StreamWriter createFile = new StreamWriter(fileStream, Encoding.UTF8);
 
             // The import box goes first, above the namespace, so for a .NET run it has to hold
             // using lines.
@@ -600,7 +600,7 @@ namespace codeCreater
 
             createFile.WriteLine("}");
             createFile.Close();
-            fileName.Close();
+            fileStream.Close();
         }
 
         private void btnFillUrl_Click(object sender, EventArgs e)
