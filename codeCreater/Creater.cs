@@ -220,8 +220,7 @@ namespace codeCreater
                     builder.DataSource = textBox1.Text;
                     builder.UserID = txtDBUser.Text;
                     builder.Password = txtDBPWD.Text;
-                    string conStr = builder.ConnectionString;
-                    listDBName = codeCreaterManager.DBNames(conStr);
+                    listDBName = codeCreaterManager.DBNames(builder.ConnectionString);
                 }
                 else
                 {
@@ -263,8 +262,7 @@ namespace codeCreater
             plCK.Enabled = true;
             
             _checkList.Items.Clear();
-            List<string> listTable = new List<string>();
-            listTable = codeCreaterManager.TableName(cboDBNames.Text);
+            List<string> listTable = codeCreaterManager.TableName(cboDBNames.Text);
             if (listTable.Count != 0)
             {
                 foreach (string table in listTable)
@@ -330,13 +328,11 @@ namespace codeCreater
         {
             if (!string.IsNullOrEmpty(txtItemNote.Text.Trim()) && _checkList.SelectedItems.Count > 0 && dgvFill.SelectedCells.Count > 0)
             {
-                string colName=string.Empty;
-                string colNote=string.Empty;
                 // Uses the value of the first selected cell as the key, so the note attaches to
                 // whatever cell is selected, not necessarily a column-name cell. A later note for
                 // the same key replaces the earlier one, through the remove-then-add.
-                colName = this.dgvFill.SelectedCells[0].Value.ToString();
-                colNote = this.txtItemNote.Text.Trim();
+                string colName = this.dgvFill.SelectedCells[0].Value.ToString();
+                string colNote = this.txtItemNote.Text.Trim();
 
                 if (ItemsNote.ContainsKey(colName))
                 {
@@ -352,10 +348,8 @@ namespace codeCreater
 
             if (!string.IsNullOrEmpty(txtClassNote.Text.Trim()) && _checkList.SelectedItems.Count > 0)
             {
-                string tableName=string.Empty;
-                string tableNote=string.Empty;
-                tableName =this._checkList.SelectedItem.ToString();
-                tableNote =this.txtClassNote.Text.Trim();
+                string tableName = this._checkList.SelectedItem.ToString();
+                string tableNote = this.txtClassNote.Text.Trim();
                 // At most one class note is kept per table name; saving again overwrites it.
                 if (ClassNote.ContainsKey(tableName))
                 {
@@ -422,16 +416,13 @@ namespace codeCreater
                     // taken from the grid.
                     foreach (string tableName in this._checkList.CheckedItems)
                     {
-                        List<ColmnsAndNetType> dgv = new List<ColmnsAndNetType>();
                         if (rdonet.Checked)
                         {
-                            dgv = codeCreaterManager.getGetDbTypeByCodeType(tableName.ToString(), this.cboDBNames.Text, "Net");
-                            NetCreateFill(dgv, tableName.ToString(), txtNet.Text);
+                            NetCreateFill(codeCreaterManager.getGetDbTypeByCodeType(tableName, this.cboDBNames.Text, "Net"), tableName, txtNet.Text);
                         }
                         else if (rdojava.Checked)
                         {
-                            dgv = codeCreaterManager.getGetDbTypeByCodeType(tableName.ToString(), this.cboDBNames.Text, "Java");
-                            JavaCreateFill(dgv, tableName.ToString(), txtJava.Text);
+                            JavaCreateFill(codeCreaterManager.getGetDbTypeByCodeType(tableName, this.cboDBNames.Text, "Java"), tableName, txtJava.Text);
                         }
                     }
                     MessageBox.Show("生成完毕", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -555,11 +546,10 @@ namespace codeCreater
 
             //构造函序
             createFile.WriteLine("\t\tpublic " + className + postfix + "(){}");
-            string Parameter=string.Empty;
-                // Builds the constructor parameter list with the first column seeded and each
-                // later one preceded by a comma, so there is never a stray leading or trailing
-                // comma.
-                Parameter=ColumnList[0].NetType + " " + ColumnList[0].Columns;
+            // Builds the constructor parameter list with the first column seeded and each
+            // later one preceded by a comma, so there is never a stray leading or trailing
+            // comma.
+            string Parameter = ColumnList[0].NetType + " " + ColumnList[0].Columns;
             for (int i = 1; i < ColumnList.Count; i++)
             {
                 Parameter += ",\r\n\t\t\t\t" + ColumnList[i].NetType + " " + ColumnList[i].Columns;

@@ -51,7 +51,6 @@ namespace codeCreaterDAL
             // The path is relative, so the file is resolved against the process's current
             // directory.
             doc.Load("UserSetting.xml");//加载XMLUserSetting.xml配置文件
-            XmlNode setting = doc.DocumentElement.FirstChild;//找到Setting节点
             // Iterates the document's own children, so the Setting element must be the root
             // element for anything to load.
             foreach (XmlNode ac in doc)

@@ -35,7 +35,6 @@ namespace codeCreaterDAL.SqlServer
         /// <param name="sqlUrl">数据库路径</param>
         public void AddSql(string sqlName, string sqlUrl)
         {
-            int count = 0;
             using (SqlConnection conn = new SqlConnection(sqlserverconnString))
             {
                 // The procedure name is prefixed with the configured owner, so that entry must
@@ -47,14 +46,13 @@ namespace codeCreaterDAL.SqlServer
                 cmd.Parameters.AddWithValue("@filename1", sqlUrl);
                 conn.Open();
                 
-                count = cmd.ExecuteNonQuery();
+                int count = cmd.ExecuteNonQuery();
 
                 // The confirmation box appears only when the row count is non-zero. A failed
                 // attach raises an exception from ExecuteNonQuery instead.
                 if (count != 0)
                 {
-                    MessageBoxButtons messButton = MessageBoxButtons.OK;
-                    MessageBox.Show("附加成功", "操作提示", messButton, MessageBoxIcon.Information);
+                    MessageBox.Show("附加成功", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }
@@ -79,8 +77,7 @@ namespace codeCreaterDAL.SqlServer
             // disposed.
             if (count != 0)
             {
-                MessageBoxButtons messButton = MessageBoxButtons.OK;
-                MessageBox.Show("分离数据库成功", "操作提示", messButton, MessageBoxIcon.Information);
+                MessageBox.Show("分离数据库成功", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -133,8 +130,7 @@ namespace codeCreaterDAL.SqlServer
                 }
                 catch(Exception)
                 {
-                    MessageBoxButtons messButton = MessageBoxButtons.OK;
-                    MessageBox.Show("用户名或密码错误", "操作提示", messButton, MessageBoxIcon.Information);
+                    MessageBox.Show("用户名或密码错误", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             return list;
