@@ -507,8 +507,6 @@ namespace codeCreater
           
             }
             createFile.WriteLine("}");
-            createFile.Close();
-            fileStream.Close();
         }
 
 
@@ -589,8 +587,6 @@ namespace codeCreater
             createFile.WriteLine("\t}");
 
             createFile.WriteLine("}");
-            createFile.Close();
-            fileStream.Close();
         }
 
         private void btnFillUrl_Click(object sender, EventArgs e)
